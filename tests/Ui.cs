@@ -14,7 +14,7 @@ static class Ui
         {
             timer.Tick += (s, e) =>
             {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "错误" || f.Text == "消息" || f.Text == "请确认");
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && (f.Text == "错误" || f.Text == "消息" || f.Text == "请确认"));
                 if (box != null)
                 {
                     title = box.Text;
