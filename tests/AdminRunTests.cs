@@ -47,13 +47,16 @@ public class AdminRunTests : IDisposable
     }
 
     [Fact]
-    public void OkSavesSettingsThatTheNextStartShows()
+    public void OkSavesOnlyCompleteSettingsThatTheNextStartShows()
     {
         using (var form = new MainForm())
         {
             form.Show();
             Ui.Find<TextBox>(form, "textExeFilePath").Text = "/bin/runas";
             Ui.Find<TextBox>(form, "textUserName").Text = "admin";
+            Assert.Equal("错误", Ui.Answer(Ui.Find<Button>(form, "btnOK").PerformClick, DialogResult.OK));
+            Assert.False(File.Exists(AppDataFile));
+
             Ui.Find<TextBox>(form, "textPassword").Text = "secret";
             Assert.Equal("消息", Ui.Answer(Ui.Find<Button>(form, "btnOK").PerformClick, DialogResult.OK));
         }
@@ -64,20 +67,6 @@ public class AdminRunTests : IDisposable
             Assert.Equal("admin", Ui.Find<TextBox>(form, "textUserName").Text);
             Assert.Equal("secret", Ui.Find<TextBox>(form, "textPassword").Text);
             Assert.Equal("\"admin\" \"secret\" \"<WorkDir>\" \"<TargetPath>\"", Ui.Find<TextBox>(form, "textRunResult").Text);
-        }
-    }
-
-    [Fact]
-    public void OkWithoutPasswordShowsErrorAndSavesNothing()
-    {
-        using (var form = new MainForm())
-        {
-            form.Show();
-            Ui.Find<TextBox>(form, "textExeFilePath").Text = "/bin/runas";
-            Ui.Find<TextBox>(form, "textUserName").Text = "admin";
-
-            Assert.Equal("错误", Ui.Answer(Ui.Find<Button>(form, "btnOK").PerformClick, DialogResult.OK));
-            Assert.False(File.Exists(AppDataFile));
         }
     }
 
