@@ -45,7 +45,7 @@ public class CodeExchangeTests
             typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(textBox, new object[] { keyDown });
             Application.DoEvents();
 
-            Assert.True(form.IsDisposed || !form.Visible);
+            Assert.True(form.IsDisposed);
         }
     }
 }
