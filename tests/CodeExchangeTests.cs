@@ -11,11 +11,11 @@ public class CodeExchangeTests
         using (var form = new FormCodeExchange())
         {
             form.Show();
-            Ui.Find<TextBox>(form, "textBoxSource").Text = "  a = b;\r\n\tx = y + 1;";
+            Ui.Find<TextBox>(form, "textBoxSource").Text = "{\r\n  a = b;\r\n\tx = y + 1;";
 
             Assert.Equal("请确认", Ui.Answer(Ui.Find<Button>(form, "btnExchange").PerformClick, DialogResult.OK));
-            Assert.Equal("  b=a ;\r\n\ty + 1=x ;", Ui.Find<TextBox>(form, "textBoxTarget").Text);
-            Assert.Equal("  b=a ;\r\n\ty + 1=x ;", Clipboard.GetText());
+            Assert.Equal("{\r\n  b=a ;\r\n\ty + 1=x ;", Ui.Find<TextBox>(form, "textBoxTarget").Text);
+            Assert.Equal("{\r\n  b=a ;\r\n\ty + 1=x ;", Clipboard.GetText());
         }
     }
 

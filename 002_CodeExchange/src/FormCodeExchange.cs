@@ -48,7 +48,7 @@ namespace CodeExchange
 
             // Keeps indentation and swaps the sides; "  a = b;" becomes "  b=a ;" because the left
             // group keeps its trailing space.
-            target = Regex.Replace(source, @"^(\s*)([^=]+)=\s*([^=;]+);", "$1$3=$2;", RegexOptions.Multiline);
+            target = Regex.Replace(source, @"^(\s*)([^=\r\n]+)=\s*([^=;]+);", "$1$3=$2;", RegexOptions.Multiline);
             return true;
 
         }
@@ -62,7 +62,7 @@ namespace CodeExchange
 
                 // Same pattern as Exchange, so only an argument holding an assignment is loaded
                 // and converted.
-                if (Regex.IsMatch(cmdArgs[1], @"^(\s*)([^=]+)=\s*([^=;]+);", RegexOptions.Multiline))
+                if (Regex.IsMatch(cmdArgs[1], @"^(\s*)([^=\r\n]+)=\s*([^=;]+);", RegexOptions.Multiline))
                 {
 
                     textBoxSource.Text = cmdArgs[1];
