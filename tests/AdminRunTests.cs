@@ -2,9 +2,11 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using AdminRun;
+using DotNet.Common;
 using Microsoft.Win32;
 using Xunit;
 
@@ -162,6 +164,32 @@ public class AdminRunTests : IDisposable
                 Registry.ClassesRoot.DeleteSubKeyTree("adminruntestfile");
             }
             Directory.Delete(dir, true);
+        }
+    }
+
+    [Fact]
+    public void RunDosExeFileReturnsWhenOutputAndErrorFillTheirPipes()
+    {
+        var run = Task.Run(() => CommonApp.RunDosExeFile("/bin/sh", "-c \"head -c 100000 /dev/zero; head -c 100000 /dev/zero >&2\""));
+
+        Assert.True(run.Wait(10000) && run.Result);
+    }
+
+    [Fact]
+    public void LoadingAMissingFileSavesTheLoadedOneFirst()
+    {
+        string first = Path.GetTempFileName();
+        var config = new XMLConfig<AppData>();
+        config.Create(first);
+        config.Data.UserName = "admin";
+        config.Load(first + ".missing");
+        try
+        {
+            Assert.Contains("<UserName>admin</UserName>", File.ReadAllText(first));
+        }
+        finally
+        {
+            File.Delete(first);
         }
     }
 

@@ -119,6 +119,8 @@ namespace DotNet.Common
                 process.StartInfo.RedirectStandardOutput = true;
                 process.StartInfo.RedirectStandardError = true;
                 process.Start();
+                process.BeginOutputReadLine();                              //Drain the pipes so the child can't block on them.
+                process.BeginErrorReadLine();
                 process.WaitForExit();
 
                 return process.ExitCode == 0;

@@ -16,6 +16,7 @@ namespace DotNet.Common
 
                 RegistryKey rKey = Registry.ClassesRoot.OpenSubKey(fileExt);
                 string defaultPath = (string)rKey.GetValue(string.Empty);
+                rKey.Close();
                 if (string.IsNullOrEmpty(defaultPath))
                 {
                     return false;
@@ -23,6 +24,7 @@ namespace DotNet.Common
 
                 rKey = Registry.ClassesRoot.OpenSubKey(defaultPath + @"\shell\open\command");
                 commandPath = (string)rKey.GetValue(string.Empty);
+                rKey.Close();
                 return !string.IsNullOrEmpty(commandPath);
             }
             catch

@@ -61,18 +61,18 @@ namespace DotNet.Common
                 return false;
             }
 
+            if (m_filename != null && string.Compare(m_filename, filename, true) != 0)
+            {
+                // 先保存数据
+                Save();
+            }
+
             if (!File.Exists(filename))
             {
                 // 文件不存在
                 m_filename = filename;
                 m_data = new DataType();
                 return false;
-            }
-
-            if (m_filename != null && string.Compare(m_filename, filename, true) != 0)
-            {
-                // 先保存数据
-                Save();
             }
 
             try
