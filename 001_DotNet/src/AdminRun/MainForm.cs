@@ -91,8 +91,10 @@ namespace AdminRun
             {
                 var subKey = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(@"*\shell\OpenByAdminRun", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                 subKey.SetValue(string.Empty, "用管理员权限打开(&A)", Microsoft.Win32.RegistryValueKind.String);
+                subKey.Close();
                 subKey = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(@"*\shell\OpenByAdminRun\command", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
                 subKey.SetValue(string.Empty, string.Format("\"{0}\" \"%1\" %*", System.Windows.Forms.Application.ExecutablePath), Microsoft.Win32.RegistryValueKind.String);
+                subKey.Close();
                 CommonApp.RunInformationMessageBox(this, "注册成功");
             }
             catch

@@ -31,7 +31,7 @@ namespace AdminRun
             string arg = string.Empty;
             for(int i = 1; i < args.Length; ++i)
             {
-                arg = string.Format("{0} {1}", arg, args[i]);
+                arg = string.Format("{0} \"{1}\"", arg, args[i]);
             }
 
             string commandPath;
