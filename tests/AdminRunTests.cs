@@ -61,6 +61,7 @@ public class AdminRunTests : IDisposable
 
             Ui.Find<TextBox>(form, "textPassword").Text = "secret";
             Assert.Equal("消息", Ui.Answer(Ui.Find<Button>(form, "btnOK").PerformClick, DialogResult.OK));
+            Assert.DoesNotContain("secret", File.ReadAllText(AppDataFile));
         }
 
         using (var form = new MainForm())
@@ -134,8 +135,8 @@ public class AdminRunTests : IDisposable
         string exe = Path.Combine(dir, "AdminRun.exe"), file = Path.Combine(dir, "file.adminruntest");
         File.Copy(typeof(MainForm).Assembly.Location, exe);
         File.WriteAllText(file, "");
-        var settings = new AppData { ExeFilepath = Stub("runas.sh"), UserName = "admin", PassWord = "secret",
-            RunResult = "\"admin\" \"secret\" \"<WorkDir>\" \"<TargetPath>\"" };
+        var settings = new AppData { ExeFilepath = Stub("runas.sh"), UserName = "admin", PassWord = AppData.Protect("secret"),
+            RunResult = AppData.Protect("\"admin\" \"secret\" \"<WorkDir>\" \"<TargetPath>\"") };
         using (var stream = File.Create(Path.Combine(dir, "appData.xml")))
             new XmlSerializer(typeof(AppData)).Serialize(stream, settings);
         if (registered)

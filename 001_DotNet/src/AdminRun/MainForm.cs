@@ -22,9 +22,9 @@ namespace AdminRun
             {
                 textExeFilePath.Text = data.ExeFilepath;
                 textUserName.Text = data.UserName;
-                textPassword.Text = data.PassWord;
+                textPassword.Text = AppData.Unprotect(data.PassWord);
                 textRunFormat.Text = data.RunFormat;
-                textRunResult.Text = data.RunResult;
+                textRunResult.Text = AppData.Unprotect(data.RunResult);
             }
 
             textExeFilePath.TextChanged += UserInputTextChanged;
@@ -73,9 +73,9 @@ namespace AdminRun
 
             _appData.Data.ExeFilepath = textExeFilePath.Text;
             _appData.Data.UserName = textUserName.Text;
-            _appData.Data.PassWord = textPassword.Text;
+            _appData.Data.PassWord = AppData.Protect(textPassword.Text);
             _appData.Data.RunFormat = textRunFormat.Text;
-            _appData.Data.RunResult = textRunResult.Text;
+            _appData.Data.RunResult = AppData.Protect(textRunResult.Text);
             _appData.Save();
             CommonApp.RunInformationMessageBox(this, "输入成功");
         }

@@ -69,7 +69,7 @@ namespace AdminRun
 
                 if (!string.IsNullOrEmpty(appData.Data.RunResult))
                 {
-                    arg = appData.Data.RunResult.Replace("\"<TargetPath>\"", arg);
+                    arg = AppData.Unprotect(appData.Data.RunResult).Replace("\"<TargetPath>\"", arg);
                     arg = arg.Replace("<WorkDir>", Path.GetDirectoryName(args[0]));
                 }
             }
