@@ -31,7 +31,6 @@ namespace DotNet.Common
             get { return m_filename; }
         }
 
-        // Methods
         public XMLConfig()
         {
             m_ser = new XmlSerializer(typeof(DataType));
