@@ -6,6 +6,8 @@ namespace CodeExchange
 {
     public partial class FormCodeExchange : FormSingle
     {
+        private const string AssignmentPattern = @"^(\s*)([^=\r\n]+)=\s*([^=;]+);";
+
         public FormCodeExchange()
         {
             InitializeComponent();
@@ -48,7 +50,7 @@ namespace CodeExchange
 
             // Keeps indentation and swaps the sides; "  a = b;" becomes "  b=a ;" because the left
             // group keeps its trailing space.
-            target = Regex.Replace(source, @"^(\s*)([^=\r\n]+)=\s*([^=;]+);", "$1$3=$2;", RegexOptions.Multiline);
+            target = Regex.Replace(source, AssignmentPattern, "$1$3=$2;", RegexOptions.Multiline);
             return true;
 
         }
@@ -62,7 +64,7 @@ namespace CodeExchange
 
                 // Same pattern as Exchange, so only an argument holding an assignment is loaded
                 // and converted.
-                if (Regex.IsMatch(cmdArgs[1], @"^(\s*)([^=\r\n]+)=\s*([^=;]+);", RegexOptions.Multiline))
+                if (Regex.IsMatch(cmdArgs[1], AssignmentPattern, RegexOptions.Multiline))
                 {
 
                     textBoxSource.Text = cmdArgs[1];
